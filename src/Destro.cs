@@ -1,0 +1,31 @@
+using UnityEngine;
+using Random = UnityEngine.Random;
+
+public class Destro : MonoBehaviour
+{
+    Difficult diffy;
+    Score s;
+    float health;
+    void Start()
+    {
+        s = FindObjectOfType<Score>();
+        diffy = FindObjectOfType<Difficult>();
+        // Health is read once at spawn, so later difficulty rises only affect new enemies.
+        health = diffy.lvldiff;
+    }
+    public void Death()
+    {
+        // Destroy takes effect at frame end, so the point is still granted this click.
+        if (health <= 0)
+        {
+            Destroy(this.gameObject);
+            s.score += 1;
+        }
+    }
+    private void OnMouseDown()
+    {
+        health--;
+        Debug.Log("-HP" + health);
+        Death();
+    }
+}
