@@ -1,0 +1,82 @@
+// The host: builds the two scenes as the editor would and plays them from typed commands.
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static class Host
+{
+    public static void Main()
+    {
+        Register();
+        SceneManager.LoadScene("Menu");
+        string line = "";
+        do
+        {
+            Console.WriteLine(Run(line));
+        }
+        while (!Application.quit && (line = Console.ReadLine()) != null);
+    }
+    public static void Register()
+    {
+        SceneManager.scenes["Menu"] = BuildMenu;
+        SceneManager.scenes["Game"] = BuildGame;
+    }
+    static T Add<T>(string name) where T : MonoBehaviour, new()
+    {
+        return new GameObject(name).AddComponent<T>();
+    }
+    static void BuildMenu()
+    {
+        var menu = Add<Menu>("Menu");
+        Add<Button>("Play").onClick.AddListener(menu.PlayPressed);
+        Add<Button>("Exit").onClick.AddListener(menu.ExitPressed);
+    }
+    static void BuildGame()
+    {
+        var score = Add<Score>("Score");
+        score.scoreDisplay = score.gameObject.AddComponent<Text>();
+        var difficult = Add<Difficult>("Difficult");
+        difficult.difDisplay = difficult.gameObject.AddComponent<Text>();
+        var record = Add<Record>("Record");
+        record.Highscore = record.gameObject.AddComponent<Text>();
+        var ability = Add<Ability>("Ability");
+        ability.Button = ability.gameObject.AddComponent<Button>();
+        var loseScreen = Add<Text>("LoseScreen");
+        loseScreen.text = "You lose";
+        loseScreen.gameObject.SetActive(false);
+        var los = Add<Los>("Los");
+        typeof(Los).GetField("LoseScreen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(los, loseScreen.gameObject);
+        var spawner = Add<Spawner>("Spawner");
+        for (int i = 0; i < 3; i++)
+        {
+            spawner.spawnPoints.Add(new Transform { position = new Vector3 { x = i * 2 } });
+        }
+        var enemy = Add<Destro>("Enemy").gameObject;
+        enemy.tag = "Enemy";
+        GameObject.scene.Remove(enemy);
+        spawner.enemyPrefabs.Add(enemy);
+    }
+    public static string Run(string line)
+    {
+        var words = line.Split(' ');
+        var target = GameObject.scene.Where(g => g.activeSelf).ElementAtOrDefault(int.TryParse(words.Last(), out int n) ? n : -1);
+        float.TryParse(words.Last(), out float seconds);
+        for (int i = 1; words[0] == "wait" && i < Math.Round(seconds / 0.02f); i++)
+        {
+            MonoBehaviour.Frame(0.02f);
+        }
+        if (words[0] == "press")
+        {
+            target?.components.OfType<Button>().FirstOrDefault()?.onClick.Invoke();
+        }
+        if (words[0] == "click")
+        {
+            target?.SendMessage("OnMouseDown");
+        }
+        MonoBehaviour.Frame(0.02f);
+        return string.Join("\n", GameObject.scene.Where(g => g.activeSelf).Select((g, i) => i + " " + g.name + " " + g.components.OfType<Text>().FirstOrDefault()?.text));
+    }
+}

@@ -1,0 +1,15 @@
+// A stand-in for Unity's scene loading.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.SceneManagement;
+
+public static class SceneManager
+{
+    public static Dictionary<string, Action> scenes = new();
+    public static void LoadScene(string name)
+    {
+        GameObject.scene.Clear();
+        scenes[name]();
+    }
+}
