@@ -1,6 +1,4 @@
-// The host: builds the two scenes as the editor would and plays them from typed commands.
-using System;
-using System.Linq;
+// The host: builds the two scenes and plays them from typed commands.
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -36,23 +34,19 @@ public static class Host
     }
     static void BuildGame()
     {
-        var score = Add<Score>("Score");
-        score.scoreDisplay = score.gameObject.AddComponent<Text>();
-        var difficult = Add<Difficult>("Difficult");
-        difficult.difDisplay = difficult.gameObject.AddComponent<Text>();
-        var record = Add<Record>("Record");
-        record.Highscore = record.gameObject.AddComponent<Text>();
-        var ability = Add<Ability>("Ability");
-        ability.Button = ability.gameObject.AddComponent<Button>();
-        var loseScreen = Add<Text>("LoseScreen");
-        loseScreen.text = "You lose";
-        loseScreen.gameObject.SetActive(false);
-        var los = Add<Los>("Los");
-        typeof(Los).GetField("LoseScreen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(los, loseScreen.gameObject);
-        var spawner = Add<Spawner>("Spawner");
+        var game = new GameObject("Game");
+        game.AddComponent<Score>().scoreDisplay = Add<Text>("Score");
+        game.AddComponent<Difficult>().difDisplay = Add<Text>("Difficult");
+        game.AddComponent<Record>().Highscore = Add<Text>("Highscore");
+        game.AddComponent<Ability>().Button = Add<Button>("Ability");
+        var loseScreen = new GameObject("LoseScreen");
+        loseScreen.AddComponent<Text>().text = "You lose";
+        loseScreen.SetActive(false);
+        typeof(Los).GetField("LoseScreen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(game.AddComponent<Los>(), loseScreen);
+        var spawner = game.AddComponent<Spawner>();
         for (int i = 0; i < 3; i++)
         {
-            spawner.spawnPoints.Add(new Transform { position = new Vector3 { x = i * 2 } });
+            spawner.spawnPoints.Add(new Transform { position = new Vector3 { x = i + 1 } });
         }
         var enemy = Add<Destro>("Enemy").gameObject;
         enemy.tag = "Enemy";
@@ -62,8 +56,8 @@ public static class Host
     public static string Run(string line)
     {
         var words = line.Split(' ');
-        var target = GameObject.scene.Where(g => g.activeSelf).ElementAtOrDefault(int.TryParse(words.Last(), out int n) ? n : -1);
-        float.TryParse(words.Last(), out float seconds);
+        var target = GameObject.scene.Where(g => g.activeSelf).ElementAtOrDefault(int.TryParse(words[^1], out int n) ? n : -1);
+        float.TryParse(words[^1], out float seconds);
         for (int i = 1; words[0] == "wait" && i < Math.Round(seconds / 0.02f); i++)
         {
             MonoBehaviour.Frame(0.02f);
@@ -74,7 +68,7 @@ public static class Host
         }
         if (words[0] == "click")
         {
-            target?.SendMessage("OnMouseDown");
+            target?.components.ForEach(c => c.Call("OnMouseDown"));
         }
         MonoBehaviour.Frame(0.02f);
         return string.Join("\n", GameObject.scene.Where(g => g.activeSelf).Select((g, i) => i + " " + g.name + " " + g.components.OfType<Text>().FirstOrDefault()?.text));

@@ -1,7 +1,4 @@
 // A stand-in for Unity's scene loading.
-using System;
-using System.Collections.Generic;
-
 namespace UnityEngine.SceneManagement;
 
 public static class SceneManager

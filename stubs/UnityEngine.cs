@@ -1,9 +1,5 @@
-// A stand-in for the Unity engine: the members that src/ and the host call.
-using System;
+// A stand-in for the Unity engine.
 using System.Collections;
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine;
@@ -11,8 +7,7 @@ namespace UnityEngine;
 public class GameObject
 {
     public static List<GameObject> scene = new();
-    public string name;
-    public string tag;
+    public string name, tag;
     public bool activeSelf = true;
     public Transform transform = new();
     public List<MonoBehaviour> components = new();
@@ -30,10 +25,6 @@ public class GameObject
         var component = new T { gameObject = this };
         components.Add(component);
         return component;
-    }
-    public void SendMessage(string message)
-    {
-        components.ForEach(c => c.Call(message));
     }
     public static GameObject[] FindGameObjectsWithTag(string tag)
     {
@@ -94,20 +85,15 @@ public class MonoBehaviour
             component.Call("Start");
         }
     }
-    // Start runs last too, so that a click after the frame finds new objects started.
+    // Start runs last too, for what this frame made.
     public static void Frame(float deltaTime)
     {
         time += deltaTime;
         StartNew();
         Active().ForEach(c => c.Call("Update"));
-        foreach (var due in routines.Where(r => r.wake <= time).ToList())
-        {
-            routines.Remove(due);
-            if (GameObject.scene.Contains(due.owner.gameObject))
-            {
-                due.owner.StartCoroutine(due.routine);
-            }
-        }
+        var due = routines.FindAll(r => r.wake <= time);
+        routines.RemoveAll(due.Contains);
+        due.FindAll(r => GameObject.scene.Contains(r.owner.gameObject)).ForEach(r => r.owner.StartCoroutine(r.routine));
         GameObject.scene.RemoveAll(dying.Contains);
         dying.Clear();
         StartNew();
@@ -129,14 +115,7 @@ public struct Quaternion
 {
 }
 
-public class WaitForSeconds
-{
-    public float seconds;
-    public WaitForSeconds(float seconds)
-    {
-        this.seconds = seconds;
-    }
-}
+public record WaitForSeconds(float seconds);
 
 public class UnityEvent
 {
@@ -184,10 +163,10 @@ public static class PlayerPrefs
 {
     public static int GetInt(string key)
     {
-        return File.Exists(key + ".pref") ? int.Parse(File.ReadAllText(key + ".pref")) : 0;
+        return File.Exists(key) ? int.Parse(File.ReadAllText(key)) : 0;
     }
     public static void SetInt(string key, int value)
     {
-        File.WriteAllText(key + ".pref", value.ToString());
+        File.WriteAllText(key, value.ToString());
     }
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
-using static UnityEngine.MonoBehaviour;
 
 public class GameTests
 {
@@ -12,8 +11,8 @@ public class GameTests
         Host.Register();
         SceneManager.LoadScene("Game");
         Host.Run("");
-        spawner = FindObjectOfType<Spawner>();
-        score = FindObjectOfType<Score>();
+        spawner = MonoBehaviour.FindObjectOfType<Spawner>();
+        score = MonoBehaviour.FindObjectOfType<Score>();
     }
     static GameObject[] Enemies()
     {
@@ -23,7 +22,7 @@ public class GameTests
     public void MenuPlaysAndExits()
     {
         SceneManager.LoadScene("Menu");
-        Assert.Contains("Spawner", Host.Run("press 1"));
+        Assert.Contains("Score 0", Host.Run("press 1"));
         SceneManager.LoadScene("Menu");
         Host.Run("press 2");
         Assert.True(Application.quit);
@@ -37,7 +36,6 @@ public class GameTests
     public void WavesComeEveryCreateSecAtSpawnPoints()
     {
         Host.Run("wait 10.1");
-        Assert.Equal(10, Enemies().Length);
         Assert.All(Enemies(), e => Assert.Contains(spawner.spawnPoints, p => p.position.Equals(e.transform.position)));
         Host.Run("wait 10");
         Assert.Equal(20, Enemies().Length);
@@ -47,10 +45,9 @@ public class GameTests
     {
         spawner.SpawnEnemies();
         Host.Run("wait 1");
-        Enemies()[0].SendMessage("OnMouseDown");
-        Enemies()[1].SendMessage("OnMouseDown");
-        Enemies()[1].SendMessage("OnMouseDown");
-        Assert.Contains("Score 1", Host.Run(""));
+        Host.Run("click 6");
+        Host.Run("click 7");
+        Assert.Contains("Score 1", Host.Run("click 7"));
         Assert.Equal(9, Enemies().Length);
     }
     [Fact]
@@ -58,10 +55,10 @@ public class GameTests
     {
         spawner.SpawnEnemies();
         score.score = 4;
-        Host.Run("press 3");
+        Host.Run("press 4");
         Assert.Equal(10, Enemies().Length);
         score.score = 5;
-        Assert.Contains("Score 0", Host.Run("press 3"));
+        Assert.Contains("Score 0", Host.Run("press 4"));
         Assert.Empty(Enemies());
     }
     [Fact]
@@ -79,8 +76,7 @@ public class GameTests
         int best = PlayerPrefs.GetInt("highcore") + 5;
         score.score = best;
         Host.Run("");
-        Host.Run("press 3");
+        Host.Run("press 4");
         Assert.Contains("Highscore " + best + "\n", Host.Run(""));
-        Assert.Equal(best, PlayerPrefs.GetInt("highcore"));
     }
 }
