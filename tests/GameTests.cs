@@ -67,6 +67,7 @@ public class GameTests
         spawner.amountEnemies = 9;
         spawner.SpawnEnemies();
         Assert.DoesNotContain("You lose", Host.Run(""));
+        spawner.amountEnemies = 1;
         spawner.SpawnEnemies();
         Assert.Contains("You lose", Host.Run(""));
     }
