@@ -35,7 +35,7 @@ public class GameTests
     [Fact]
     public void WavesComeEveryCreateSecAtSpawnPoints()
     {
-        Host.Run("wait 10.1");
+        Host.Run("wait 11");
         Assert.All(Enemies(), e => Assert.Contains(spawner.spawnPoints, p => p.position.Equals(e.transform.position)));
         Host.Run("wait 10");
         Assert.Equal(20, Enemies().Length);
