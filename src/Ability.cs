@@ -6,12 +6,11 @@ public class Ability : MonoBehaviour
 {
     public Score s;
     public Button Button;
-    GameObject[] gameObjects;
 
     void Start()
     {
         s = FindObjectOfType<Score>();
-        Button.GetComponent<Button>().onClick.AddListener(OnButtonClick);
+        Button.onClick.AddListener(OnButtonClick);
     }
   
     void OnButtonClick()

@@ -39,10 +39,6 @@ public class MonoBehaviour
     static List<GameObject> dying = new();
     public GameObject gameObject;
     bool started;
-    public T GetComponent<T>()
-    {
-        return gameObject.components.OfType<T>().FirstOrDefault();
-    }
     public void StartCoroutine(IEnumerator routine)
     {
         if (routine.MoveNext())
