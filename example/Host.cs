@@ -42,7 +42,7 @@ public static class Host
         var loseScreen = new GameObject("LoseScreen");
         loseScreen.AddComponent<Text>().text = "You lose";
         loseScreen.SetActive(false);
-        typeof(Los).GetField("LoseScreen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(game.AddComponent<Los>(), loseScreen);
+        typeof(Lose).GetField("LoseScreen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(game.AddComponent<Lose>(), loseScreen);
         var spawner = game.AddComponent<Spawner>();
         for (int i = 0; i < 3; i++)
         {

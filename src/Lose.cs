@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Los : MonoBehaviour
+public class Lose : MonoBehaviour
 {
     [SerializeField]
     private GameObject LoseScreen;
