@@ -48,7 +48,7 @@ public static class Host
         {
             spawner.spawnPoints.Add(new Transform { position = new Vector3 { x = i + 1 } });
         }
-        var enemy = Add<Destro>("Enemy").gameObject;
+        var enemy = Add<Enemy>("Enemy").gameObject;
         enemy.tag = "Enemy";
         GameObject.scene.Remove(enemy);
         spawner.enemyPrefabs.Add(enemy);

@@ -7,7 +7,7 @@ public class Score : MonoBehaviour
     public Text scoreDisplay;
     void Update()
     {
-        // Redrawn every frame so changes from Ability and Destro show at once.
+        // Redrawn every frame so changes from Ability and Enemy show at once.
         scoreDisplay.text = "Score " + score;
     }
 }

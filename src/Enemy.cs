@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Destro : MonoBehaviour
+public class Enemy : MonoBehaviour
 {
     Difficult diffy;
     Score s;
