@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class Enemy : MonoBehaviour
 {
-    Difficult diffy;
+    Difficult difficult;
     Score s;
     float health;
     void Start()
     {
         s = FindObjectOfType<Score>();
-        diffy = FindObjectOfType<Difficult>();
+        difficult = FindObjectOfType<Difficult>();
         // Health is read once at spawn, so later difficulty rises only affect new enemies.
-        health = diffy.lvldiff;
+        health = difficult.lvldiff;
     }
     public void Death()
     {
